@@ -119,6 +119,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
             0});
             this.nStationNo.Visible = ((bool)(resources.GetObject("nStationNo.Visible")));
             this.nStationNo.ValueChanged += new System.EventHandler(this.nStationNo_ValueChanged);
+            this.nStationNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.nStationNo_KeyPress);
             // 
             // lStation
             // 

@@ -85,7 +85,12 @@ namespace BradeVel.BaseClasses.EditDriver
 				return;
 			}
 			if (m_api[key] != null)
+			{
+				// Mono's NumericUpDown drops a text set right after its value was read, unless
+				// the text changed in between.
+				ctrl.Text = "";
 				ctrl.Text = (string)m_api[key];
+			}
 			if (m_IsSummary)
 				AddSummary(key, ctrl.Text);
 		}
