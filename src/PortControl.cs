@@ -64,6 +64,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 				// Runs after the resize so the default button lands in the new bottom-right
 				// corner.
 				btn = (Button)this.ControlGet("bnDefault");
+				btn.Click += new System.EventHandler(this.bnDefault_Click);
 				p = new Point(this.Size.Width - btn.Size.Width, this.Size.Height - btn.Size.Height);
 				btn.Location = p;
 			}
