@@ -10,21 +10,21 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 			return (T)root.Controls.Find(name, true)[0];
 		}
 
-		/// <summary>Runs act on the next modal form once it is shown, from inside its message loop.</summary>
+		/// <summary>Runs act, from inside its message loop, on the next modal form shown after this call.</summary>
 		public static void OnModal(Action<Form> act)
 		{
+			int open = Application.OpenForms.Count;
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
-				foreach (Form form in Application.OpenForms)
+				if (Application.OpenForms.Count <= open)
+					return;
+				Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+				if (form.Modal && form.Visible)
 				{
-					if (form.Modal && form.Visible)
-					{
-						timer.Dispose();
-						act(form);
-						return;
-					}
+					timer.Dispose();
+					act(form);
 				}
 			};
 			timer.Start();
