@@ -15,27 +15,17 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 			get { return driver.DriverAPIs(1); }
 		}
 
-		/// <summary>What the host does: sets the model, initialises the panel for its group and loads it.</summary>
-		DeviceControl LoadedPanel(string group, ushort model, string address)
-		{
-			Api["dev,model"] = model.ToString();
-			Api["dev,address"] = address;
-			DeviceControl panel = (DeviceControl)driver.NewGUI(1, group);
-			panel.ControlInitialize(group, model, address);
-			panel.UpdateData(false);
-			return panel;
-		}
 
 		[Fact]
 		public void AddressIsSavedWithTheCpuNumberAndLoadedBack()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 32, null);
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 32, null);
 			panel.EditAddress.Text = "0003";
 			Find<TextBox>(panel, "textBox1").Text = "2";
 			Assert.Equal(0u, panel.UpdateData(true));
 			Assert.Equal("2D0003", Api["dev,address"]);
 
-			panel = LoadedPanel("guiworddevice", 32, "2D0003");
+			panel = LoadedPanel(driver, "guiworddevice", 32, "2D0003");
 			Assert.Equal("D", Find<ComboBox>(panel, "ComboDeviceType").Text);
 			Assert.Equal("0003", panel.EditAddress.Text);
 			Assert.Equal(2, Find<NumericUpDown>(panel, "nCpuNo").Value);
@@ -45,7 +35,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void BitAddressKeepsItsBit()
 		{
-			DeviceControl panel = LoadedPanel("guibitdevice", 0, "D0010.05");
+			DeviceControl panel = LoadedPanel(driver, "guibitdevice", 0, "D0010.05");
 			Assert.Equal("0010.05", panel.EditAddress.Text);
 			panel.EditAddress.Text = "0010.7";
 			Assert.Equal(0u, panel.UpdateData(true));
@@ -64,7 +54,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		public void DeviceTypesFollowTheGroupTheSettingAndTheModel(string group, ushort model, string special, string types)
 		{
 			Api["LANNOVEX_LSIO_SPECIAL_DEVICE"] = special;
-			DeviceControl panel = LoadedPanel(group, model, null);
+			DeviceControl panel = LoadedPanel(driver, group, model, null);
 			Assert.Equal(types, string.Join(" ", Find<ComboBox>(panel, "ComboDeviceType").Items.Cast<string>()));
 			Assert.Equal(model != 0, Find<Button>(panel, "bnDetails").Visible);
 		}
@@ -72,7 +62,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void BadCpuNumberBlocksTheExchange()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 32, "D0001");
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 32, "D0001");
 			TextBox cpu = Find<TextBox>(panel, "textBox1");
 			NumericUpDown spinner = Find<NumericUpDown>(panel, "nCpuNo");
 			foreach (string text in new[] { "", "x", "3" })
@@ -95,7 +85,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[InlineData("guibitdevice", "X0001", "0001.00", "D0001.00")]
 		public void AddressThePanelCannotShowFallsBackToTheDefault(string group, string stored, string shown, string saved)
 		{
-			DeviceControl panel = LoadedPanel(group, 23, stored);
+			DeviceControl panel = LoadedPanel(driver, group, 23, stored);
 			Assert.Equal("D", Find<ComboBox>(panel, "ComboDeviceType").Text);
 			Assert.Equal(shown, panel.EditAddress.Text);
 			Assert.Equal(saved, Api["dev,address"]);
@@ -108,7 +98,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[InlineData("guiworddevice", 43, null, "W", true)]
 		public void DetailsButtonIsEnabledAsTheModelsRowSays(string group, ushort model, string stored, string type, bool enabled)
 		{
-			DeviceControl panel = LoadedPanel(group, model, stored);
+			DeviceControl panel = LoadedPanel(driver, group, model, stored);
 			Button details = Find<Button>(panel, "bnDetails");
 			details.Enabled = !enabled;
 			Find<ComboBox>(panel, "ComboDeviceType").SelectedItem = type;

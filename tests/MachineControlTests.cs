@@ -11,12 +11,6 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 	{
 		readonly DriverProperty driver = new DriverProperty();
 
-		MachineControl LoadedPanel()
-		{
-			MachineControl panel = (MachineControl)driver.NewGUI(1, "guimachinesio");
-			panel.UpdateData(false);
-			return panel;
-		}
 
 		void StoreTC_UT152_Station5()
 		{
@@ -31,7 +25,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void ControllerIsSavedAsFamilyOffsetPlusModelAndLoadsBack()
 		{
-			MachineControl panel = LoadedPanel();
+			MachineControl panel = LoadedPanel<MachineControl>(driver, "guimachinesio");
 			Find<RadioButton>(panel, "rdControllers").Checked = true;
 			Find<ComboBox>(panel, "cbCtlType").SelectedIndex = 1;
 			Find<ComboBox>(panel, "cbCtlModel").SelectedIndex = 2;
@@ -41,7 +35,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 			Assert.Equal(new object[] { "23", "1", "1", "2", "5" }, new[] { api["[node],model"], api["[node],series"],
 				api["[node],controllertype"], api["[node],controllermodel"], api["[node],stationno"] });
 
-			MachineControl loaded = LoadedPanel();
+			MachineControl loaded = LoadedPanel<MachineControl>(driver, "guimachinesio");
 			Assert.True(Find<RadioButton>(loaded, "rdControllers").Checked);
 			Assert.Equal("TC", Find<ComboBox>(loaded, "cbCtlType").Text);
 			Assert.Equal("UT152", Find<ComboBox>(loaded, "cbCtlModel").Text);
@@ -52,14 +46,14 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		public void FactorySeriesIsSavedAs00AndAMissingModelLoadsTheDefault()
 		{
 			StoreTC_UT152_Station5();
-			MachineControl panel = LoadedPanel();
+			MachineControl panel = LoadedPanel<MachineControl>(driver, "guimachinesio");
 			Find<RadioButton>(panel, "rdFactorySeries").Checked = true;
 			Assert.Equal(0u, panel.UpdateData(true));
 			Assert.Equal("00", driver.DriverAPIs(1)["[node],model"]);
 			Assert.Equal("0", driver.DriverAPIs(1)["[node],series"]);
 
 			StoreTC_UT152_Station5();
-			panel = LoadedPanel();
+			panel = LoadedPanel<MachineControl>(driver, "guimachinesio");
 			driver.DriverAPIs(1)["[node],model"] = null;
 			panel.UpdateData(false);
 			Assert.True(Find<RadioButton>(panel, "rdFactorySeries").Checked);
@@ -73,7 +67,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		public void BadStationNumberIsRefusedAndTheLastGoodOneComesBack(string text)
 		{
 			StoreTC_UT152_Station5();
-			MachineControl panel = LoadedPanel();
+			MachineControl panel = LoadedPanel<MachineControl>(driver, "guimachinesio");
 			Find<NumericUpDown>(panel, "nStationNo").Text = text;
 			Assert.Equal((uint)UInt16.MaxValue, panel.UpdateData(true));
 			Assert.Equal("5", Find<NumericUpDown>(panel, "nStationNo").Text);
@@ -87,7 +81,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[InlineData('\b', false)]
 		public void OnlyDigitsAndControlKeysCanBeTypedIntoTheStationNumber(char key, bool swallowed)
 		{
-			NumericUpDown station = Find<NumericUpDown>(LoadedPanel(), "nStationNo");
+			NumericUpDown station = Find<NumericUpDown>(LoadedPanel<MachineControl>(driver, "guimachinesio"), "nStationNo");
 			KeyPressEventArgs e = new KeyPressEventArgs(key);
 			typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(station, new object[] { e });
 			Assert.Equal(swallowed, e.Handled);
@@ -105,7 +99,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		public void DefaultButtonPutsTheDefaultsBack()
 		{
 			StoreTC_UT152_Station5();
-			MachineControl panel = LoadedPanel();
+			MachineControl panel = LoadedPanel<MachineControl>(driver, "guimachinesio");
 			Find<Button>(panel, "Default").PerformClick();
 			Assert.Equal("00", driver.DriverAPIs(1)["[node],model"]);
 			Assert.Equal("1", driver.DriverAPIs(1)["[node],stationno"]);

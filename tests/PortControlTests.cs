@@ -9,17 +9,11 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 	{
 		readonly DriverProperty driver = new DriverProperty();
 
-		PortControl LoadedPanel()
-		{
-			PortControl panel = (PortControl)driver.NewGUI(1, "guiportsio");
-			panel.UpdateData(false);
-			return panel;
-		}
 
 		[Fact]
 		public void ChecksumAndTerminatorAreSavedAndLoadedBack()
 		{
-			PortControl panel = LoadedPanel();
+			PortControl panel = LoadedPanel<PortControl>(driver, "guiportsio");
 			Find<CheckBox>(panel, "ckExtSum").Checked = true;
 			Assert.Equal(0u, panel.UpdateData(true));
 			Assert.Equal("1", driver.DriverAPIs(1)["[sio],checksum"]);
@@ -27,7 +21,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 
 			driver.DriverAPIs(1)["[sio],checksum"] = "0";
 			driver.DriverAPIs(1)["[sio],terminator"] = "1";
-			panel = LoadedPanel();
+			panel = LoadedPanel<PortControl>(driver, "guiportsio");
 			Assert.False(Find<CheckBox>(panel, "ckExtSum").Checked);
 			Assert.True(Find<CheckBox>(panel, "ckTerm").Checked);
 		}
@@ -35,7 +29,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void StationControlsAreHiddenAndThePanelClosesUpUnderThem()
 		{
-			PortControl panel = LoadedPanel();
+			PortControl panel = LoadedPanel<PortControl>(driver, "guiportsio");
 			Control station = Find<Control>(panel, "lbStation");
 			Assert.False(station.Visible);
 			Assert.False(Find<Control>(panel, "udStation").Visible);
@@ -58,7 +52,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		{
 			DriverAPI api = driver.DriverAPIs(1);
 			api["[sio],checksum"] = "1";
-			PortControl panel = LoadedPanel();
+			PortControl panel = LoadedPanel<PortControl>(driver, "guiportsio");
 			Find<Button>(panel, "bnDefault").PerformClick();
 			Assert.Equal("0", api["[sio],checksum"]);
 			Assert.False(Find<CheckBox>(panel, "ckExtSum").Checked);

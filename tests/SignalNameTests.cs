@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BradeVel.BaseClasses.EditDriver.Interface;
 using Xunit;
 using static BradeVel.Drivers.LANNOVEX_LSIO.Tests.Helpers;
 
@@ -9,16 +8,6 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 	{
 		readonly DriverProperty driver = new DriverProperty();
 
-		DeviceControl LoadedPanel(string group, ushort model, string address)
-		{
-			DriverAPI api = driver.DriverAPIs(1);
-			api["dev,model"] = model.ToString();
-			api["dev,address"] = address;
-			DeviceControl panel = (DeviceControl)driver.NewGUI(1, group);
-			panel.ControlInitialize(group, model, address);
-			panel.UpdateData(false);
-			return panel;
-		}
 
 		/// <summary>Opens the dialog with the details button and runs act on it.</summary>
 		static void OpenDetails(DeviceControl panel, System.Action<Form, ListBox> act)
@@ -49,7 +38,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void SelectWritesTheChosenAddressIntoTheDevicePanel()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 23, "D0002");
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 23, "D0002");
 			string selectedAtOpen = null;
 			OpenDetails(panel, (form, list) =>
 			{
@@ -69,7 +58,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[InlineData(32, "2D0001.01", "2D0001.01\tALM2", "0001.01")]
 		public void BitModeSelectsTheAddressesRowOrItsWordRow(ushort model, string address, string row, string shown)
 		{
-			DeviceControl panel = LoadedPanel("guibitdevice", model, address);
+			DeviceControl panel = LoadedPanel(driver, "guibitdevice", model, address);
 			string selected = null, shownInPanel = null;
 			OpenDetails(panel, (form, list) =>
 			{
@@ -84,7 +73,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void SearchFindsTheNextRowAndWrapsAroundOrSaysWhy()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 23, "D0003");
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 23, "D0003");
 			int found = -1, wrapped = -1;
 			string notFound = null, empty = null;
 			OpenDetails(panel, (form, list) =>
@@ -112,7 +101,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void CancelPutsTheOldAddressBack()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 23, "D0010");
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 23, "D0010");
 			OpenDetails(panel, (form, list) =>
 			{
 				list.SelectedIndex = 0;
@@ -125,14 +114,14 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		[Fact]
 		public void ModelWithoutASignalFileGetsTheWarning()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 15, null);
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 15, null);
 			Assert.Equal("Warning", MessageTitle(Find<Button>(panel, "bnDetails")));
 		}
 
 		[Fact]
 		public void ResizingMovesTheButtonsWithTheEdgesAndKeepsTheGap()
 		{
-			DeviceControl panel = LoadedPanel("guiworddevice", 23, "D0001");
+			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 23, "D0001");
 			OpenDetails(panel, (form, list) =>
 			{
 				Button select = Find<Button>(form, "btSelect"), cancel = Find<Button>(form, "btCancle");
