@@ -2,6 +2,7 @@
 // values with the driver node's properties.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver.Interface;
 
@@ -14,7 +15,7 @@ namespace BradeVel.BaseClasses.EditDriver
 		protected Hashtable m_TitleTbl = new Hashtable();
 		/// <summary>Set while a load runs for the summary.</summary>
 		protected bool m_IsSummary;
-		private readonly ArrayList m_Summary = new ArrayList();
+		private readonly List<string> m_Summary = new List<string>();
 
 		public DriverAPI DriverAPIs
 		{
@@ -109,15 +110,14 @@ namespace BradeVel.BaseClasses.EditDriver
 				AddSummary(key, ck.Text);
 		}
 
+		/// <summary>Records one "title: text" line, the title from m_TitleTbl (the text alone where there is none).</summary>
 		public void AddSummary(string key, string text)
 		{
-			m_Summary.Add(new string[] { key, text });
+			string title = (string)m_TitleTbl[key];
+			m_Summary.Add(title == null ? text : title + ": " + text);
 		}
 
-		/// <summary>
-		/// Loads the panel, then loads it again in summary mode and gives one "title: text" line for
-		/// each value recorded, the title from m_TitleTbl (the text alone where there is none).
-		/// </summary>
+		/// <summary>Loads the panel, then loads it again in summary mode and gives the lines recorded.</summary>
 		public string GetSummary()
 		{
 			UpdateData(false);
@@ -125,13 +125,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			m_IsSummary = true;
 			UpdateData(false);
 			m_IsSummary = false;
-			ArrayList lines = new ArrayList();
-			foreach (string[] entry in m_Summary)
-			{
-				string title = (string)m_TitleTbl[entry[0]];
-				lines.Add(title == null ? entry[1] : title + ": " + entry[1]);
-			}
-			return string.Join(Environment.NewLine, (string[])lines.ToArray(typeof(string)));
+			return string.Join(Environment.NewLine, m_Summary);
 		}
 
 		/// <summary>Puts the driver's default values into the properties and, when asked, loads the controls again.</summary>
