@@ -15,7 +15,6 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 			get { return driver.DriverAPIs(1); }
 		}
 
-
 		[Fact]
 		public void AddressIsSavedWithTheCpuNumberAndLoadedBack()
 		{
