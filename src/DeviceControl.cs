@@ -963,6 +963,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
           SignalName iosgl = new SignalName(this);
 
           iosgl.ShowDialog(FindForm());
+          iosgl.Dispose();
 
        }
 

@@ -186,7 +186,8 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
         {
             string strSlash = rdControllers.Text;
             // The second character of this text is removed for the length of the exchange, so the
-            // summary entries added with rb.Text see the shortened text; it is put back at 876.
+            // summary entries added with rb.Text see the shortened text; it is put back before
+            // the station number is exchanged, or before the early return when no type is selected.
             // The text must have at least two characters or Remove throws.
             rdControllers.Text = strSlash.Remove(1, 1);
             string strModel = string.Empty;
@@ -378,9 +379,10 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
                                     String.Format("[node],{0}", DefControllerModel),
                                     new string[] { "0", "1", "2" });
                         break;
-                    // Reached when no type is selected (index -1). The method then returns the
-                    // failure code before the station number is exchanged.
+                    // Reached when no type is selected (index -1). The method then puts the text
+                    // back and returns the failure code before the station number is exchanged.
                     default:
+                        rdControllers.Text = strSlash;
                         return UInt16.MaxValue;
                 }
             }

@@ -373,7 +373,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 					strLine = sr.ReadLine();
 				} while (strLine!=null && strLine!=strNextDataName);
 				//ファイル終了まで行ループ
-				while((s=sr.ReadLine())!=strEndDataName)
+				while((s=sr.ReadLine())!=null && s!=strEndDataName)
 				{
 					k = 0;
 					//コメントの項目の桁合わせ
@@ -703,18 +703,20 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 							{
 								//桁数情報取得
 								int iDataNum = 0;
+								bool bNumFlag = true;
 								// A separator is taken to be the first character. Example: key
-								// "D0010.05" leaves ".05", which parses as 5.
+								// "D0010.05" leaves ".05", which parses as 5. A rest that does not
+								// parse, such as "1.2" or too many digits, qualifies no row.
 								if(bSeparateFlag && (strNum.Length - 1 > 0))
 								{
-									iDataNum = int.Parse(strNum.Substring(1,strNum.Length-1));
+									bNumFlag = int.TryParse(strNum.Substring(1,strNum.Length-1),out iDataNum);
 								}
 								else if(!bSeparateFlag && strNum.Length >= 1 )
 								{
-									iDataNum = int.Parse(strNum.Substring(0,strNum.Length));
+									bNumFlag = int.TryParse(strNum.Substring(0,strNum.Length),out iDataNum);
 								}
 								//桁数が正しいか
-								if(iDataNum <= 15)
+								if(bNumFlag && iDataNum <= 15)
 								{
 									// Bit numbers up to 15 are accepted. Every qualifying row is
 									// counted, and a selection is made only when exactly one row

@@ -60,6 +60,18 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 			Assert.False(Find<Panel>(panel, "panelController").Enabled);
 		}
 
+		[Fact]
+		public void SaveWithNoControllerTypeFailsAndKeepsTheRadioText()
+		{
+			MachineControl panel = LoadedPanel<MachineControl>(driver, "guimachinesio");
+			RadioButton controllers = Find<RadioButton>(panel, "rdControllers");
+			string text = controllers.Text;
+			controllers.Checked = true;
+			Find<ComboBox>(panel, "cbCtlType").SelectedIndex = -1;
+			Assert.Equal((uint)UInt16.MaxValue, panel.UpdateData(true));
+			Assert.Equal(text, controllers.Text);
+		}
+
 		[Theory]
 		[InlineData("100")]
 		[InlineData("0")]

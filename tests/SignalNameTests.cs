@@ -99,6 +99,22 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO.Tests
 		}
 
 		[Fact]
+		public void BitSearchWhoseBitNumberDoesNotParseFindsNothing()
+		{
+			DeviceControl panel = LoadedPanel(driver, "guibitdevice", 23, "D0001.00");
+			string notFound = null;
+			System.Exception error = null;
+			OpenDetails(panel, (form, list) =>
+			{
+				Find<TextBox>(form, "tbSearch").Text = "D00101.2";
+				error = Record.Exception(() => notFound = MessageTitle(Find<Button>(form, "btSearch")));
+				form.Close();
+			});
+			Assert.Null(error);
+			Assert.Equal("Information", notFound);
+		}
+
+		[Fact]
 		public void CancelPutsTheOldAddressBack()
 		{
 			DeviceControl panel = LoadedPanel(driver, "guiworddevice", 23, "D0010");
