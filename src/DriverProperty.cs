@@ -6,7 +6,6 @@ using BradeVel.BaseClasses.EditDriver;
 namespace BradeVel.Drivers.LANNOVEX_LSIO
 {
 	/// <summary>「ドライバ」のプロパティです。</summary>
-	/// <remarks>無変更。</remarks>
 	public class DriverProperty : BradeVel.BaseClasses.EditDriver.DriverProperty
 	{
 		public DriverProperty()
@@ -65,8 +64,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 			// embedded under that name in this assembly.
 			string resxString = string.Format("{0}.String",this.GetType().Namespace);
 			ResourceManager resx = new ResourceManager(resxString,Assembly.GetExecutingAssembly());
-			string s=resx.GetString("Name");
-			return s;
+			return resx.GetString("Name");
 		}
 
 		/// <summary>"[makername]"キーに対して呼ばれます。</summary>
