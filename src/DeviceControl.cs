@@ -124,10 +124,6 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 
 
 
-       /// <summary>
-       /// The range checks in GetControllerType and GetControllerModel hard-code 1 for this group,
-       /// so this constant does not affect them.
-       /// </summary>
        private const int LANNOVEX_DIC_OFFSET  = 1;
        /// <summary>
        /// Each group's model numbers run from its offset up to offset + MAX - 1, e.g. TC covers
@@ -157,7 +153,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
              PC,
              VJ,
              PMP,
-             UNKNOWN	      //number of models
+             UNKNOWN	      //number of types
           }
 
 
@@ -288,11 +284,10 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
           }
        }
        /// <summary>
-       /// This must equal the number of rows in g_ControllerInfo, currently 43: 11 DIC, 5 TC, 2
-       /// UT2000, 3 UT3000, 4 DIA, 2 LC, 4 PC, 9 VJ and 3 PMP. A row added beyond this count is
-       /// never searched.
+       /// The number of rows in g_ControllerInfo: 11 DIC, 5 TC, 2 UT2000, 3 UT3000, 4 DIA, 2 LC,
+       /// 4 PC, 9 VJ and 3 PMP.
        /// </summary>
-       int iControllerCount = 43;
+       int iControllerCount = g_ControllerInfo.Length;
 
        /// <summary>
        /// Starts at 1, matching the spinner's initial value.
@@ -305,15 +300,12 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 			InitializeComponent();
 			m_Tbl = new System.Collections.Hashtable();
 
-            Control cDeviceType = ControlGet("ComboDeviceType");
-            ComboDeviceType = (ComboBox)cDeviceType;
+            ComboDeviceType = (ComboBox)ControlGet("ComboDeviceType");
             ComboDeviceType.SelectedIndexChanged +=new EventHandler(ComboDeviceType_SelectedIndexChanged);
 
-            Control cAddress = ControlGet("EditAddress");
-            EditAddress = (TextBox)cAddress;
+            EditAddress = (TextBox)ControlGet("EditAddress");
 
-            Control cCpuNo = ControlGet("nCpuNo");
-            nCpuNo = (NumericUpDown)cCpuNo;
+            nCpuNo = (NumericUpDown)ControlGet("nCpuNo");
 
             // EditAddress is narrowed by the spinner's width to make room for the CPU number
             // control beside it.
@@ -497,8 +489,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 		#region ユーザー条件定義コード 
        public override void ControlInitialize(string strGroup, ushort usModel, string strAddress)
        {
-          Control cDeviceType = ControlGet("ComboDeviceType");
-          ComboBox DeviceType = (ComboBox)cDeviceType;
+          ComboBox DeviceType = (ComboBox)ControlGet("ComboDeviceType");
           DeviceType.Items.Clear();
           // m_Tbl maps the numeric device code found in byte 0 of a parsed address to its prefix
           // text. Every prefix added to the combo needs its key here, or a stored address of that
@@ -729,7 +720,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
           try
           {
              temp = m_api[apiConst.API_MODEL];
-             usModel = (System.Convert.ToUInt16(temp));
+             usModel = System.Convert.ToUInt16(temp);
              // Only the first character is checked, and an empty string never passes, so a blank
              // CPU box blocks both save and load.
              if (!nCpuNo_Check(textBox1.Text) || textBox1.Text == "")
@@ -776,7 +767,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
                 }
              }
              else
-             {//LordMode
+             {//LoadMode
 
                 str = (string)m_api[apiConst.API_ADDRESS];
                 bitFlag1 = false;
@@ -790,8 +781,8 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
                    // the address part is Substring(1 + 1) = "0001".
                    if(str[0] >= '1' && str[0] <= '4')
                       wCpuFlg = 1;
-                   unitNo = (ushort)bl[0];
-                   cpuNo = (ushort)bl[1];
+                   unitNo = bl[0];
+                   cpuNo = bl[1];
 
                    // Only device codes that ControlInitialize put into m_Tbl for this group and
                    // model are accepted. Any other parsed address falls through to the default
@@ -800,7 +791,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
                    if (deviceCode != null && deviceCode != "")
                    {
                       ComboDeviceType.Text = deviceCode;
-                      EditAddress.Text = str.Substring((deviceCode.Length + wCpuFlg));
+                      EditAddress.Text = str.Substring(deviceCode.Length + wCpuFlg);
                       // Byte 1 is taken as a zero-based CPU number, so the spinner shows it plus
                       // one. A result outside the spinner's Minimum..Maximum makes the
                       // NumericUpDown throw, and the catch below turns that into failure.
@@ -949,7 +940,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
           Assembly Ass = System.Reflection.Assembly.GetAssembly(this.GetType());
           // Definition files are looked up under the resource-named "SDFDir", relative to the
           // folder this assembly was loaded from.
-          path = (string)(Path.GetDirectoryName(Ass.Location) + Path.DirectorySeparatorChar);
+          path = Path.GetDirectoryName(Ass.Location) + Path.DirectorySeparatorChar;
           path += m_resxString.GetString("SDFDir") + FileName;
           //check whether or not sdf file exists.
           if (!File.Exists(path))
@@ -960,10 +951,10 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 
           // path and strDeviceType are public and are assigned above, before the dialog is created
           // from this control.
-          SignalName iosgl = new SignalName(this);
+          SignalName dlgSignalName = new SignalName(this);
 
-          iosgl.ShowDialog(FindForm());
-          iosgl.Dispose();
+          dlgSignalName.ShowDialog(FindForm());
+          dlgSignalName.Dispose();
 
        }
 
@@ -1022,7 +1013,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
        /// </summary>
        private int GetControllerType( int usPlcModel )
        {
-          if( ( usPlcModel >= 1 ) && ( usPlcModel <= (int)ControllerModel_DIC.DICMAX ) )
+          if( ( usPlcModel >= LANNOVEX_DIC_OFFSET ) && ( usPlcModel <= (int)ControllerModel_DIC.DICMAX ) )
              return (int)ControllerType.DIC;//DIC Num is from 1 to 11.
 
           if( ( usPlcModel >= LANNOVEX_TC_OFFSET ) && ( usPlcModel <= (LANNOVEX_TC_OFFSET + (int)ControllerModel_TC.TCMAX-1) ) )
@@ -1061,8 +1052,8 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
        /// </summary>
        private int GetControllerModel( int usPlcModel )
        {
-          if( ( usPlcModel >= 1 ) && ( usPlcModel <= (int)ControllerModel_DIC.DICMAX ) )
-             return (usPlcModel - 1 );
+          if( ( usPlcModel >= LANNOVEX_DIC_OFFSET ) && ( usPlcModel <= (int)ControllerModel_DIC.DICMAX ) )
+             return (usPlcModel - LANNOVEX_DIC_OFFSET );
 
           if( ( usPlcModel >= LANNOVEX_TC_OFFSET ) && ( usPlcModel <= (LANNOVEX_TC_OFFSET + (int)ControllerModel_TC.TCMAX-1) ) )
              return usPlcModel - LANNOVEX_TC_OFFSET;
@@ -1088,7 +1079,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
           if ((usPlcModel >= LANNOVEX_PMP_OFFSET) && (usPlcModel <= (LANNOVEX_PMP_OFFSET + (int)ControllerModel_PMP.PMPMAX - 1)))
              return usPlcModel - LANNOVEX_PMP_OFFSET;
 
-          return 11;
+          return (int)ControllerModel_DIC.DICMAX;
        }
 
 
