@@ -184,12 +184,12 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
         #region "DoDataExchange"
         public override uint DoDataExchange(bool bSave)
         {
-            string strSlash = rdControllers.Text;
+            string strControllersText = rdControllers.Text;
             // The second character of this text is removed for the length of the exchange, so the
             // summary entries added with rb.Text see the shortened text; it is put back before
             // the station number is exchanged, or before the early return when no type is selected.
             // The text must have at least two characters or Remove throws.
-            rdControllers.Text = strSlash.Remove(1, 1);
+            rdControllers.Text = strControllersText.Remove(1, 1);
             string strModel = string.Empty;
             int iPlcModel;
             bool bValid;
@@ -216,7 +216,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
                     switch (cbCtlType.SelectedIndex)
                     {
                         case (int)ControllerType.DIC:
-                            iPlcModel = cbCtlModel.SelectedIndex + 1;
+                            iPlcModel = cbCtlModel.SelectedIndex + LANNOVEX_DIC_OFFSET;
                             break;
                         case (int)ControllerType.TC:
                             iPlcModel = cbCtlModel.SelectedIndex + LANNOVEX_TC_OFFSET;
@@ -282,13 +282,13 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 
                     // UNKNOWN (9), and any type index past the three entries in cbCtlType, falls
                     // back to the first entry.
-                    if (GetControllerType((int)iPlcModel) >= cbCtlType.Items.Count)
+                    if (GetControllerType(iPlcModel) >= cbCtlType.Items.Count)
                     {
                         cbCtlType.SelectedIndex = 0;
                     }
                     else
                     {
-                        cbCtlType.SelectedIndex = GetControllerType((int)iPlcModel);
+                        cbCtlType.SelectedIndex = GetControllerType(iPlcModel);
                     }
                     // The model list must be refilled for the loaded type before the model index
                     // is applied, or the index would point into the previous family's list.
@@ -296,13 +296,13 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 
                     // A "not found" result (11) or an index past the shorter displayed list falls
                     // back to the first model.
-                    if (GetControllerModel((int)iPlcModel) >= cbCtlModel.Items.Count)
+                    if (GetControllerModel(iPlcModel) >= cbCtlModel.Items.Count)
                     {
                         cbCtlModel.SelectedIndex = 0;
                     }
                     else
                     {
-                        cbCtlModel.SelectedIndex = GetControllerModel((int)iPlcModel);
+                        cbCtlModel.SelectedIndex = GetControllerModel(iPlcModel);
                     }
                 }
                 else
@@ -382,12 +382,12 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
                     // Reached when no type is selected (index -1). The method then puts the text
                     // back and returns the failure code before the station number is exchanged.
                     default:
-                        rdControllers.Text = strSlash;
+                        rdControllers.Text = strControllersText;
                         return UInt16.MaxValue;
                 }
             }
             #endregion
-            rdControllers.Text = strSlash;
+            rdControllers.Text = strControllersText;
 
             #region "StationNo"
             //Station No
@@ -479,7 +479,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
             // is swallowed.
             if (e.KeyChar < 32)
                 return;
-            if ((e.KeyChar < 48) || (e.KeyChar > 57))
+            if ((e.KeyChar < '0') || (e.KeyChar > '9'))
                 //Only '0'~'9' can be inputted
                 e.Handled = true;
         }
@@ -629,7 +629,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
         //Get/Save the value of node "model"
         public virtual string DDX_PlcModel(Boolean bSave, RadioButton rb, string strValue)
         {
-            string strPropertyName = String.Format("[node],{0}", "model"); ;
+            string strPropertyName = String.Format("[node],{0}", "model");
             string retStr = string.Empty;
 
             if (bSave)
@@ -674,7 +674,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
         /// </summary>
         private int GetControllerType(int usPlcModel)
         {
-            if (usPlcModel >= 1 && usPlcModel <= 11)
+            if (usPlcModel >= LANNOVEX_DIC_OFFSET && usPlcModel <= 11)
             {
                 return (int)ControllerType.DIC;
             }
@@ -722,9 +722,9 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
         private int GetControllerModel(int usPlcModel)//get index of controller model in the Combo box
         {
             // DIC codes start at 1, so the index is the code minus 1, e.g. 2 gives UT350.
-            if (usPlcModel >= 1 && usPlcModel <= 11)
+            if (usPlcModel >= LANNOVEX_DIC_OFFSET && usPlcModel <= 11)
             {
-                return usPlcModel - 1;
+                return usPlcModel - LANNOVEX_DIC_OFFSET;
             }
             if (usPlcModel >= LANNOVEX_TC_OFFSET && usPlcModel <= 25)
             {
