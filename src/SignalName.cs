@@ -36,7 +36,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 		private int iWindowWidth;
 		private int iWindowHeight;
 		private int iFixedDistance;
-		private DeviceControl controls1 = new DeviceControl();
+		private DeviceControl deviceControl;
 
 		/// <summary>
 		/// SignalName クラスの新しいインスタンスを初期化します
@@ -48,10 +48,10 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 			// Windows フォーム デザイナ サポートに必要です。
 			//
 			InitializeComponent();
-			controls1 = ctr;
+			deviceControl = ctr;
 			// Must be captured before ControlInitialize, which selects a row and so already
 			// rewrites the edit box.
-			oldstrAddress = controls1.EditAddress.Text;
+			oldstrAddress = deviceControl.EditAddress.Text;
 			m_resxString = new ResourceManager("BradeVel.Drivers.LANNOVEX_LSIO.String", Assembly.GetExecutingAssembly());
 			ControlInitialize();
 		}
@@ -270,23 +270,23 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 				// Any failure from here on, such as a missing signal file, lands in the empty
 				// catch below. The list keeps what was added so far, and no scroll to the
 				// selection happens.
-				StreamReader sr = File.OpenText(controls1.path);
+				StreamReader sr = File.OpenText(deviceControl.path);
 				string s;
 				string strNextDataName=null;
 				string strEndDataName=null;
 
-				bool bCPUFlag = controls1.CPUEnable;
+				bool bCPUFlag = deviceControl.CPUEnable;
 
 				//-------------------------------------------------------------------
 				// 信号名ファイルの抽出
 				//-------------------------------------------------------------------
-				int i,j,k,iSpaceLength;
-				switch(controls1.strDeviceType)
+				int i,j,k;
+				switch(deviceControl.strDeviceType)
 				{
 					case "I":
-						if(controls1.BitFlag)	//ビット単位
+						if(deviceControl.BitFlag)	//ビット単位
 						{
-							if(bCPUFlag && controls1.CPUNo==2)
+							if(bCPUFlag && deviceControl.CPUNo==2)
 							{
 								strNextDataName = "[I-SigData-2]-B";
 								strEndDataName  = "[I-SigDataEnd-2]-B";
@@ -299,7 +299,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 						}
 						else
 						{
-							if(bCPUFlag && controls1.CPUNo==2)
+							if(bCPUFlag && deviceControl.CPUNo==2)
 							{
 								strNextDataName = "[I-SigData-2]";
 								strEndDataName  = "[I-SigDataEnd-2]";
@@ -312,9 +312,9 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 						}
 						break;
 					case "D":
-						if(controls1.BitFlag)	//ビット単位
+						if(deviceControl.BitFlag)	//ビット単位
 						{
-							if(bCPUFlag && controls1.CPUNo==2)
+							if(bCPUFlag && deviceControl.CPUNo==2)
 							{
 								strNextDataName = "[D-SigData-2]-B";
 								strEndDataName  = "[D-SigDataEnd-2]-B";
@@ -327,7 +327,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 						}
 						else
 						{
-							if(bCPUFlag && controls1.CPUNo==2)
+							if(bCPUFlag && deviceControl.CPUNo==2)
 							{
 								strNextDataName = "[D-SigData-2]";
 								strEndDataName  = "[D-SigDataEnd-2]";
@@ -340,7 +340,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 						}
 						break;
 					case "B":
-						if(controls1.BitFlag)	//ビット単位
+						if(deviceControl.BitFlag)	//ビット単位
 						{
 							strNextDataName = "[B-SigData]-B";
 							strEndDataName  = "[B-SigDataEnd]-B";
@@ -352,7 +352,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 						}
 						break;
 					case "W":
-						if(controls1.BitFlag)	//ビット単位
+						if(deviceControl.BitFlag)	//ビット単位
 						{
 							strNextDataName = "[W-SigData]-B";
 							strEndDataName  = "[W-SigDataEnd]-B";
@@ -393,10 +393,10 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 				sr.Close();
 
 				//選択行デバイス名の保存
-				string strSelDevice = controls1.strDeviceType + controls1.EditAddress.Text;
+				string strSelDevice = deviceControl.strDeviceType + deviceControl.EditAddress.Text;
 
 				//選択行を先頭にもってくる
-				if(controls1.strDeviceType == "I")
+				if(deviceControl.strDeviceType == "I")
 				{
 					if(!SearchIdentifer(strSelDevice,true))
 						//1行目を反転
@@ -409,11 +409,11 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 					// In bit mode an address such as "0010.05" also tries its word part "D0010"
 					// when the exact entry is missing. With no dot the key stays empty, and an
 					// empty key matches the first row checked, so row 0 is selected.
-					if(controls1.BitFlag && strSelDevice.IndexOf('.')>0)
-						strAddDevice = controls1.strDeviceType + controls1.EditAddress.Text.Substring(0,controls1.EditAddress.Text.IndexOf('.'));
+					if(deviceControl.BitFlag && strSelDevice.IndexOf('.')>0)
+						strAddDevice = deviceControl.strDeviceType + deviceControl.EditAddress.Text.Substring(0,deviceControl.EditAddress.Text.IndexOf('.'));
 
 					//信号名編集ダイアログを起動した場合
-					if(controls1.BitFlag)
+					if(deviceControl.BitFlag)
 					{
 						if(!SearchIdentifer(strSelDevice,true) && !SearchIdentifer(strAddDevice,true))
 							lbSignalName.SelectedIndex = 0;
@@ -452,14 +452,14 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 
 			//プリフィックスを参照
 			int iStrOffSet = 0;
-			if(controls1.CPUEnable)
+			if(deviceControl.CPUEnable)
 				iStrOffSet = 1;
 
 			//ビット単位指定がある？
-			if(controls1.BitFlag)
+			if(deviceControl.BitFlag)
 			{
 				//デバイスタイプで切り分け
-				switch(controls1.strDeviceType)
+				switch(deviceControl.strDeviceType)
 				{
 					// Input addresses never carry a bit number, even in bit mode.
 					case "I":
@@ -480,7 +480,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 			else
 			{
 				//デバイスタイプで切り分け
-				switch(controls1.strDeviceType)
+				switch(deviceControl.strDeviceType)
 				{
 					case "I":
 					case "D":
@@ -491,12 +491,12 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 				}
 			}
 			//表示先編集ボックスに反映する
-			controls1.EditAddress.Text = s;
+			deviceControl.EditAddress.Text = s;
 			//表示更新
-			controls1.Invalidate();
+			deviceControl.Invalidate();
 			// Writes straight into the owner's edit box, so selections made by SearchIdentifer
 			// change it too.
-			controls1.Update();
+			deviceControl.Update();
 
 		}
 
@@ -548,10 +548,10 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 		{
 
 			// Undoes the live edits made while browsing the list.
-			controls1.EditAddress.Text = oldstrAddress;
+			deviceControl.EditAddress.Text = oldstrAddress;
 			//表示更新
-			controls1.Invalidate();
-			controls1.Update();
+			deviceControl.Invalidate();
+			deviceControl.Update();
 
 			//ダイアログを閉じる
 			Close();
@@ -601,7 +601,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 			if(!bInit)
 			{
 				//選択行を開始行として設定
-				iStartLine=(int)lbSignalName.SelectedIndex;
+				iStartLine=lbSignalName.SelectedIndex;
 			}
 
 			//記憶変数の初期化
@@ -612,7 +612,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 
 			//プレフィックス文字列長さの取得
 			int iStrLen = 0;
-			if(controls1.CPUEnable)
+			if(deviceControl.CPUEnable)
 				iStrLen = 1;
 
 			//カウントが行数を超えない間
@@ -651,7 +651,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 					else
 					{
 						//Dでビット単位の場合は指定が特殊なので判定する
-						if((controls1.BitFlag && controls1.strDeviceType == "D") && strKeyWord.Length >= (5+iStrLen) && thestrValue.Length >= (5+iStrLen) && strKeyWord.Substring(iStrLen,5) == thestrValue.Substring(iStrLen,5) )
+						if((deviceControl.BitFlag && deviceControl.strDeviceType == "D") && strKeyWord.Length >= (5+iStrLen) && thestrValue.Length >= (5+iStrLen) && strKeyWord.Substring(iStrLen,5) == thestrValue.Substring(iStrLen,5) )
 						{
 							//入力箇所の文字長さ記憶
 							string strNum = strKeyWord.Substring(iStrLen+5,strKeyWord.Length-iStrLen-5);
