@@ -489,7 +489,7 @@ namespace BradeVel.Drivers.LANNOVEX_LSIO
 		#region ユーザー条件定義コード 
        public override void ControlInitialize(string strGroup, ushort usModel, string strAddress)
        {
-          ComboBox DeviceType = (ComboBox)ControlGet("ComboDeviceType");
+          ComboBox DeviceType = ComboDeviceType;
           DeviceType.Items.Clear();
           // m_Tbl maps the numeric device code found in byte 0 of a parsed address to its prefix
           // text. Every prefix added to the combo needs its key here, or a stored address of that
